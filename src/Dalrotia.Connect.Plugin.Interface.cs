@@ -45,6 +45,13 @@ namespace Dalrotia.Connect.Plugin.Interface
 
     #region Public Interfaces
 
+    /// <summary>
+    /// The base of every plug-in that the host loads.
+    /// </summary>
+    public interface IPlugin
+    {
+    }
+
     public interface IDeviceEventProducer : IPlugin
     {
         #region Public Events
