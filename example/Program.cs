@@ -7,7 +7,8 @@ namespace Example
     #region Public Classes
 
     /// <summary>
-    /// A producer plug-in that raises one event for each line of standard input.
+    /// A producer plug-in that raises an event for each line of standard input;
+    /// Main is its host, which prints them.
     /// </summary>
     public class LineEventProducer : IDeviceEventProducer
     {
@@ -15,9 +16,6 @@ namespace Example
 
         public event EventHandler<DeviceEventCreatedEventArgs> DeviceEventCreated;
 
-        /// <summary>
-        /// The host: starts the producer, prints each event it hears on one line and stops it.
-        /// </summary>
         public static void Main()
         {
             IDeviceEventProducer producer = new LineEventProducer();

@@ -45,9 +45,6 @@ namespace Dalrotia.Connect.Plugin.Interface
 
     #region Public Interfaces
 
-    /// <summary>
-    /// The base of every plug-in that the host loads.
-    /// </summary>
     public interface IPlugin
     {
     }
