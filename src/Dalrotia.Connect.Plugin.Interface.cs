@@ -13,11 +13,11 @@ namespace Dalrotia.Connect.Plugin.Interface
         /// Gives each event its own new empty dictionary, so parameterless events still expose a
         /// non-null EventParameters.
         /// </summary>
-        public DeviceEventCreatedEventArgs(string eventType) : this(eventType, new System.Collections.Generic.Dictionary<System.String, System.String>())
+        public DeviceEventCreatedEventArgs(string eventType) : this(eventType, new Dictionary<string, string>())
         {
         }
 
-        public DeviceEventCreatedEventArgs(string eventType, System.Collections.Generic.Dictionary<string, string> eventParameters)
+        public DeviceEventCreatedEventArgs(string eventType, Dictionary<string, string> eventParameters)
         {
             this.EventType = eventType;
             // The dictionary is kept by reference, not copied, so later changes by the caller or
@@ -29,7 +29,7 @@ namespace Dalrotia.Connect.Plugin.Interface
 
         #region Public Properties
 
-        public System.Collections.Generic.Dictionary<string, string> EventParameters { get; private set; }
+        public Dictionary<string, string> EventParameters { get; private set; }
 
         public string EventType { get; private set; }
 
