@@ -5,7 +5,7 @@ namespace Dalrotia.Connect.Plugin.Interface
 
     #region Public Classes
 
-    public class DeviceEventCreatedEventArgs : System.EventArgs
+    public class DeviceEventCreatedEventArgs : EventArgs
     {
         #region Public Constructors
 
